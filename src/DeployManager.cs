@@ -239,12 +239,11 @@ public class DeployManager : MonoBehaviour
             Mmissions[11].SetActive(true);
         }
 
-        // This key is only read here, not written, so the call does not change saved data.
         if (PlayerPrefs.GetInt("mm12") == 12)
         {
             Mmissions[11].SetActive(false);
             mindanaoComplete.SetActive(true);
-            PlayerPrefs.GetInt("mc12", 12);
+            PlayerPrefs.SetInt("mc12", 12);
         }
         //mindanao-----------------------------
 
