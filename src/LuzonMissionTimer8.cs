@@ -33,10 +33,10 @@ public class LuzonMissionTimer8 : MonoBehaviour
         {
             currComplete = 0;
             mCOmplete();
-            GameObject[] debugEnemy = GameObject.FindGameObjectsWithTag("enemy");
-            foreach (GameObject i in debugEnemy)
+            GameObject[] enemies = GameObject.FindGameObjectsWithTag("enemy");
+            foreach (GameObject enemy in enemies)
             {
-                Destroy(i);
+                Destroy(enemy);
             }
         }
     }
