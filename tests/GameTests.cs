@@ -6,7 +6,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The jobs, typed at the start as a player would, over the scenes that play/ builds.</summary>
+/// <summary>What the game does, typed at the start as a player would, over the scenes that play/ builds.</summary>
 public class GameTests
 {
     readonly StringWriter output = new StringWriter();
